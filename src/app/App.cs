@@ -15,7 +15,7 @@ namespace draterex.connect.app
     /// Exported so MEF can inject it into App; TrayMenu arrives through the importing constructor.
     /// </summary>
     [Export]
-    class TrayIcon
+    class TrayIcon : IDisposable
     {
         readonly NotifyIcon _trayIcon;
 
@@ -45,6 +45,12 @@ namespace draterex.connect.app
         public void SetIcon(System.Drawing.Icon icon)
         {
             _trayIcon.Icon = icon;
+        }
+
+        // Called when the container is disposed; an undisposed icon hangs Mono's shutdown.
+        public void Dispose()
+        {
+            _trayIcon.Dispose();
         }
 
 

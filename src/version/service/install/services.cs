@@ -12,6 +12,11 @@ namespace draterex.connect.version.service.install
     }
 
 
+    class InstallationResult
+    {
+    }
+
+
     interface IAppInstallService
     {
         void StartMsi(string installerFilePath);

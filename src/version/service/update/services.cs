@@ -12,6 +12,10 @@ namespace draterex.connect.version.service.update
         Idle, Downloading, Installing, Cancelled, Error, Completed
     }
 
+    public class UpdateStatusEventArgs : EventArgs
+    {
+    }
+
     public interface IAppVersionUpdateService : IServiceCancellable
     {
         /// <summary>

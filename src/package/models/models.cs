@@ -1,0 +1,18 @@
+namespace draterex.connect.package.models
+{
+    public class Package
+    {
+    }
+
+    public class PackageLocal
+    {
+    }
+
+    public class PackageRemote
+    {
+    }
+
+    public class PackagesSyncResult
+    {
+    }
+}
