@@ -90,6 +90,21 @@ namespace draterex.connect.tests
             Assert.Contains(File.ReadAllLines(Log.LoggerFullFilePath).Skip(logged), l => l.EndsWith("Application exited."));
         }
 
+        [Fact]
+        public void ExitWithOpenFormsClosesThemAndStillShutsDown()
+        {
+            var app = new App();
+            var logged = File.ReadAllLines(Log.LoggerFullFilePath).Length;
+            var forms = new[] { new Form(), new Form() };
+            foreach (var form in forms)
+                form.Show();
+
+            typeof(App).GetMethod("HandleApplicationExit", Private).Invoke(app, new object[] { null, EventArgs.Empty });
+
+            Assert.All(forms, form => Assert.True(form.IsDisposed));
+            Assert.Contains(File.ReadAllLines(Log.LoggerFullFilePath).Skip(logged), l => l.EndsWith("Application exited."));
+        }
+
         [Theory]
         [InlineData("USER", true)]
         [InlineData(null, false)]

@@ -111,8 +111,9 @@ namespace draterex.connect.app
         {
             try
             {
-                // Forms are closed before the shutdown event so handlers see no open windows.
-                var forms = Application.OpenForms.Cast<Form>();
+                // Forms are closed before the shutdown event so handlers see no open windows; the
+                // copy is taken because closing a form removes it from OpenForms.
+                var forms = Application.OpenForms.Cast<Form>().ToList();
                 foreach (Form form in forms)
                 {
                     form.Close();

@@ -19,12 +19,12 @@ namespace draterex.connect.app.ui.commands
         /// </summary>
         public int SortIndex => 210;
         public ToolStripMenuItem MenuItem { get; private set; }
-        public ToolStripSeparator Separator { get; } = new ToolStripSeparator();
+        public ToolStripSeparator Separator { get; } = new ToolStripSeparator { Visible = false };
 
 
         public PackagesManageOnSite()
         {
-            // Hidden until a logged-in user loads.
+            // Hidden, as is the separator, until a logged-in user loads.
             MenuItem = new ToolStripMenuItem("Manage packages on site")
             {
                 Visible = false
