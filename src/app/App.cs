@@ -91,7 +91,7 @@ namespace draterex.connect.app
 
                 Log.Start("Landera Connect started.");
                 // Marks the app as running; HandleApplicationExit resets this value to 0.
-                RegLandera.SetValue(1, $"ConnectStatus");
+                RegLandera.SetValue(1, "ConnectStatus");
 
                 //DI/IoC container creation
                 AppContainer.Bind(this, new AppCatalog());
@@ -131,7 +131,7 @@ namespace draterex.connect.app
             finally
             {
                 // In finally so the running flag is cleared even when shutdown throws.
-                RegLandera.SetValue(0, $"ConnectStatus");
+                RegLandera.SetValue(0, "ConnectStatus");
             }
         }
     }

@@ -16,7 +16,7 @@ namespace draterex.connect.app.ui.commands
         public AppExit()
         {
             // The caption shows when this is the dev build.
-            var caption = ConstEnv.IsDevApp ? $"Exit  (DevApp)" : $"Exit";
+            var caption = ConstEnv.IsDevApp ? "Exit  (DevApp)" : "Exit";
             MenuItem = new ToolStripMenuItem(caption)
             {
                 Visible = true
