@@ -36,9 +36,9 @@ namespace draterex.connect.app
             foreach (var cmd in commands.OrderBy(a => a.SortIndex))
             {
                 // A separated command gets its separator placed directly above its item.
-                if (cmd is ITrayCommandSeparated)
+                if (cmd is ITrayCommandSeparated separated)
                 {
-                    menu.Items.Add((cmd as ITrayCommandSeparated).Separator);
+                    menu.Items.Add(separated.Separator);
                 }
                 cmd.MenuItem.Margin = new Padding(3);
                 menu.Items.Add(cmd.MenuItem);
