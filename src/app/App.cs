@@ -98,9 +98,9 @@ namespace draterex.connect.app
                 //app started event.
                 OnAppStarted.Emit();
             }
-            catch (Exception eMain)
+            catch (Exception ex)
             {
-                Log.Error(eMain);
+                Log.Error(ex);
                 // Any failure during setup ends the app instead of leaving a tray without its
                 // menu.
                 Application.Exit();
@@ -113,8 +113,7 @@ namespace draterex.connect.app
             {
                 // Forms are closed before the shutdown event so handlers see no open windows; the
                 // copy is taken because closing a form removes it from OpenForms.
-                var forms = Application.OpenForms.Cast<Form>().ToList();
-                foreach (Form form in forms)
+                foreach (var form in Application.OpenForms.Cast<Form>().ToList())
                 {
                     form.Close();
                 }
@@ -124,9 +123,9 @@ namespace draterex.connect.app
                 AppContainer.Dispose();
                 Log.Debug("Application exited.");
             }
-            catch (Exception eMain)
+            catch (Exception ex)
             {
-                Log.Error(eMain);
+                Log.Error(ex);
             }
             finally
             {
